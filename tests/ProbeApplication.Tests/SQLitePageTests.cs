@@ -1,0 +1,66 @@
+using System;
+using System.IO;
+using System.Linq;
+using ProbeApplication.Persistence;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.StandIn;
+using Xunit;
+
+// The app and Xamarin.Forms keep their state in statics, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ProbeApplication.Tests
+{
+    public class SQLitePageTests
+    {
+        Page page;
+        readonly Xamarin.Forms.ListView list;
+
+        /// <summary>
+        /// Starts the app as the start program does, on a database in a fresh folder.
+        /// </summary>
+        public SQLitePageTests()
+        {
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME",
+                Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()));
+            Platform.Init();
+            Platform.MainThread.Run(() =>
+            {
+                page = new App().MainPage;
+                page.SendAppearing();
+            });
+            list = page.FindByName<Xamarin.Forms.ListView>("LstView");
+        }
+
+        string[] Rows()
+        {
+            return ((ITemplatedItemsView<Cell>)list).TemplatedItems.Cast<TextCell>().Select(c => c.Text).ToArray();
+        }
+
+        string[] Stored()
+        {
+            var connection = DependencyService.Get<ISQLiteDb>().GetConnection();
+            return connection.Table<Event>().ToListAsync().Result.Select(e => e.Name).ToArray();
+        }
+
+        void Press(string text)
+        {
+            var button = ((IElementController)page).Descendants().OfType<Button>().Single(b => b.Text == text);
+            Platform.MainThread.Run(button.SendClicked);
+        }
+
+        [Fact]
+        public void StartStoresAnEventAndAddStoresAnother()
+        {
+            Assert.IsType<UsingSQLLite>(page);
+            var first = Assert.Single(Stored());
+            Assert.StartsWith("Event", first);
+            Assert.Equal(new[] { first }, Rows());
+
+            Press("Add");
+
+            Assert.Equal(2, Stored().Length);
+            Assert.Equal(Stored(), Rows());
+        }
+    }
+}
