@@ -60,12 +60,24 @@ namespace ProbeApplication
             _event.Add(eventObj);
         }
 
-        private void OnUpdate(object sender, EventArgs e)
+        private async void OnUpdate(object sender, EventArgs e)
         {
+            var eventObj = LstView.SelectedItem as Event;
+            if (eventObj == null)
+                return;
+            eventObj.Name = "Event" + DateTime.Now.Ticks.ToString();
+            await connection.UpdateAsync(eventObj);
+            // Event raises no change notifications, so setting the item again refreshes its row.
+            _event[_event.IndexOf(eventObj)] = eventObj;
         }
 
-        private void OnDelete(object sender, EventArgs e)
+        private async void OnDelete(object sender, EventArgs e)
         {
+            var eventObj = LstView.SelectedItem as Event;
+            if (eventObj == null)
+                return;
+            await connection.DeleteAsync(eventObj);
+            _event.Remove(eventObj);
         }
     }
 }

@@ -62,5 +62,29 @@ namespace ProbeApplication.Tests
             Assert.Equal(2, Stored().Length);
             Assert.Equal(Stored(), Rows());
         }
+
+        [Fact]
+        public void UpdateAndDeleteActOnTheSelectedEventOnly()
+        {
+            Press("Add");
+            var before = Stored();
+
+            list.SelectedItem = null;
+            Press("Update");
+            Press("Delete");
+            Assert.Equal(before, Stored());
+            Assert.Equal(before, Rows());
+
+            list.SelectedItem = ((System.Collections.IList)list.ItemsSource)[0];
+            Press("Update");
+            var renamed = Stored();
+            Assert.NotEqual(before[0], renamed[0]);
+            Assert.Equal(before[1], renamed[1]);
+            Assert.Equal(renamed, Rows());
+
+            Press("Delete");
+            Assert.Equal(new[] { before[1] }, Stored());
+            Assert.Equal(new[] { before[1] }, Rows());
+        }
     }
 }
