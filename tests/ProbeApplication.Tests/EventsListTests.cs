@@ -32,7 +32,7 @@ namespace ProbeApplication.Tests
 
         void Search(string text)
         {
-            ((IElementController)tab.CurrentPage).Descendants().OfType<SearchBar>().Single().Text = text;
+            Ui.Find<SearchBar>(tab.CurrentPage).Text = text;
         }
 
         [Fact]

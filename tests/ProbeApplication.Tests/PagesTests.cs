@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.StandIn;
 using Xunit;
@@ -11,16 +10,6 @@ namespace ProbeApplication.Tests
         public PagesTests()
         {
             Platform.Init();
-        }
-
-        static T Find<T>(Page page, System.Func<T, bool> match = null) where T : Element
-        {
-            return ((IElementController)page).Descendants().OfType<T>().Single(match ?? (e => true));
-        }
-
-        static void Press(Page page, string text)
-        {
-            Find<Button>(page, b => b.Text == text).SendClicked();
         }
 
         [Fact]
@@ -40,7 +29,7 @@ namespace ProbeApplication.Tests
             var shown = new List<string> { quote.Text };
             for (int i = 0; i < 3; i++)
             {
-                Press(page, "Next");
+                Ui.Press(page, "Next");
                 shown.Add(quote.Text);
             }
             Assert.StartsWith("Sentence One.", shown[0]);
@@ -49,7 +38,7 @@ namespace ProbeApplication.Tests
             Assert.Equal(shown[0], shown[3]);
 
             // A bound value follows its source on the UI thread, as on a device.
-            Platform.MainThread.Run(() => Find<Slider>(page).Value = 30);
+            Platform.MainThread.Run(() => Ui.Find<Slider>(page).Value = 30);
             Assert.Equal(30, quote.FontSize);
         }
 
@@ -61,9 +50,9 @@ namespace ProbeApplication.Tests
             string Shown() => ((UriImageSource)image.Source).Uri.AbsolutePath;
 
             Assert.Equal("/1920/1080/city/1", Shown());
-            Press(page, "Previous");
+            Ui.Press(page, "Previous");
             Assert.Equal("/1920/1080/city/10", Shown());
-            Press(page, "Next");
+            Ui.Press(page, "Next");
             Assert.Equal("/1920/1080/city/1", Shown());
         }
 
@@ -71,8 +60,8 @@ namespace ProbeApplication.Tests
         public void SliderValueShowsWithTwoDecimals()
         {
             var page = new MainPage();
-            Find<Slider>(page).Value = 0.4567;
-            Assert.Equal("Value is 0.46", Find<Label>(page).Text);
+            Ui.Find<Slider>(page).Value = 0.4567;
+            Assert.Equal("Value is 0.46", Ui.Find<Label>(page).Text);
         }
 
         [Fact]

@@ -43,12 +43,6 @@ namespace ProbeApplication.Tests
             return connection.Table<Event>().ToListAsync().Result.Select(e => e.Name).ToArray();
         }
 
-        void Press(string text)
-        {
-            var button = ((IElementController)page).Descendants().OfType<Button>().Single(b => b.Text == text);
-            Platform.MainThread.Run(button.SendClicked);
-        }
-
         [Fact]
         public void StartStoresAnEventAndAddStoresAnother()
         {
@@ -57,7 +51,7 @@ namespace ProbeApplication.Tests
             Assert.StartsWith("Event", first);
             Assert.Equal(new[] { first }, Rows());
 
-            Press("Add");
+            Ui.Press(page, "Add");
 
             Assert.Equal(2, Stored().Length);
             Assert.Equal(Stored(), Rows());
@@ -66,23 +60,23 @@ namespace ProbeApplication.Tests
         [Fact]
         public void UpdateAndDeleteActOnTheSelectedEventOnly()
         {
-            Press("Add");
+            Ui.Press(page, "Add");
             var before = Stored();
 
             list.SelectedItem = null;
-            Press("Update");
-            Press("Delete");
+            Ui.Press(page, "Update");
+            Ui.Press(page, "Delete");
             Assert.Equal(before, Stored());
             Assert.Equal(before, Rows());
 
             list.SelectedItem = ((System.Collections.IList)list.ItemsSource)[0];
-            Press("Update");
+            Ui.Press(page, "Update");
             var renamed = Stored();
             Assert.NotEqual(before[0], renamed[0]);
             Assert.Equal(before[1], renamed[1]);
             Assert.Equal(renamed, Rows());
 
-            Press("Delete");
+            Ui.Press(page, "Delete");
             Assert.Equal(new[] { before[1] }, Stored());
             Assert.Equal(new[] { before[1] }, Rows());
         }
