@@ -12,13 +12,14 @@ namespace ProbeApplication
     public partial class UsingSQLLite : ContentPage
     {
         SQLiteAsyncConnection connection;
-        ObservableCollection<Event> _event;
+        ObservableCollection<Event> _event = new ObservableCollection<Event>();
 
         public UsingSQLLite()
         {
             InitializeComponent();
             // One connection, from the platform's ISQLiteDb service, is shared by every handler.
             connection = DependencyService.Get<ISQLiteDb>().GetConnection();
+            LstView.ItemsSource = _event;
 
         }
 
@@ -55,8 +56,7 @@ namespace ProbeApplication
                 Name="Event" + DateTime.Now.Ticks.ToString()
             };
             var result = await connection.InsertAsync(eventObj);
-            // Bound to LstView, so this shows the row without a requery; OnAppearing must have set
-            // _event first.
+            // Bound to LstView, so this shows the row without a requery.
             _event.Add(eventObj);
         }
 

@@ -58,6 +58,17 @@ namespace ProbeApplication.Tests
         }
 
         [Fact]
+        public void AddBeforeTheListHasLoadedStoresAndShowsTheEvent()
+        {
+            var fresh = new App().MainPage;
+
+            Ui.Press(fresh, "Add");
+
+            var added = Stored()[1];
+            Assert.Equal(new[] { added }, Ui.Find<Xamarin.Forms.ListView>(fresh).ItemsSource.Cast<Event>().Select(e => e.Name));
+        }
+
+        [Fact]
         public void UpdateAndDeleteActOnTheSelectedEventOnly()
         {
             Ui.Press(page, "Add");
