@@ -36,7 +36,7 @@ namespace ProbeApplication
                 };
                 // Another row is added each time the page appears, so the list grows on every
                 // visit.
-                var result = await connection.InsertAsync(eventObj);
+                await connection.InsertAsync(eventObj);
                var results =
                 await connection.Table<Event>().ToListAsync();
                 _event = new ObservableCollection<Event>(results);
@@ -55,7 +55,7 @@ namespace ProbeApplication
             {
                 Name="Event" + DateTime.Now.Ticks.ToString()
             };
-            var result = await connection.InsertAsync(eventObj);
+            await connection.InsertAsync(eventObj);
             // Bound to LstView, so this shows the row without a requery.
             _event.Add(eventObj);
         }
